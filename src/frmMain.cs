@@ -34,6 +34,7 @@ namespace Privacy_Keeper
         private System.Windows.Forms.Button _Button9;
         private System.Windows.Forms.Button _Button10;
         private System.Windows.Forms.ContextMenuStrip _ContextMenuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem _MenuToolStripMenuItem;
         private System.Windows.Forms.Timer _IE_Cleaner_Delay;
         private System.Windows.Forms.Timer _CheckProcessDelay;
         private System.Windows.Forms.Button _Button4;
@@ -105,6 +106,7 @@ namespace Privacy_Keeper
             this.CycleTimer = new System.Windows.Forms.Timer(this.components);
             this.NotifyIcon1 = new System.Windows.Forms.NotifyIcon(this.components);
             this.ContextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.MenuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.Button1 = new System.Windows.Forms.Button();
             this.Button2 = new System.Windows.Forms.Button();
             this.Button3 = new System.Windows.Forms.Button();
@@ -125,6 +127,7 @@ namespace Privacy_Keeper
             this.Button7 = new System.Windows.Forms.Button();
             this.Button11 = new System.Windows.Forms.Button();
             this.ChromeDelayAfterClosing = new System.Windows.Forms.Timer(this.components);
+            this.ContextMenuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
             // CycleTimer
@@ -140,8 +143,15 @@ namespace Privacy_Keeper
             // 
             // ContextMenuStrip1
             // 
+            this.ContextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.MenuToolStripMenuItem });
             this.ContextMenuStrip1.Name = "ContextMenuStrip1";
-            this.ContextMenuStrip1.Size = new System.Drawing.Size(61, 4);
+            this.ContextMenuStrip1.Size = new System.Drawing.Size(106, 26);
+            // 
+            // MenuToolStripMenuItem
+            // 
+            this.MenuToolStripMenuItem.Name = "MenuToolStripMenuItem";
+            this.MenuToolStripMenuItem.Size = new System.Drawing.Size(105, 22);
+            this.MenuToolStripMenuItem.Text = "Menu";
             // 
             // Button1
             // 
@@ -371,6 +381,7 @@ namespace Privacy_Keeper
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Privacy Keeper";
             this.TopMost = true;
+            this.ContextMenuStrip1.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 
@@ -648,6 +659,28 @@ namespace Privacy_Keeper
             set
             {
                 _ContextMenuStrip1 = value;
+            }
+        }
+
+        internal virtual System.Windows.Forms.ToolStripMenuItem MenuToolStripMenuItem
+        {
+            get
+            {
+                return _MenuToolStripMenuItem;
+            }
+
+            set
+            {
+                EventHandler eventHandler = MenuToolStripMenuItem_Click;
+                if (_MenuToolStripMenuItem != null)
+                {
+                    _MenuToolStripMenuItem.Click -= eventHandler;
+                }
+                _MenuToolStripMenuItem = value;
+                if (_MenuToolStripMenuItem != null)
+                {
+                    _MenuToolStripMenuItem.Click += eventHandler;
+                }
             }
         }
 
