@@ -562,7 +562,7 @@ namespace Privacy_Keeper
             {
                 try
                 {
-                    exePathname = Path.Combine(Application.StartupPath, "Go2MB.exe");
+                    exePathname = Path.Combine(Application.StartupPath, "BelleVel.exe");
                     // Loads the Windows Script Host shell through its COM class id, so the
                     // shortcut is written by WScript.Shell rather than by .NET code.
                     var type_ = Type.GetTypeFromCLSID(new Guid("72C24DD5-D70A-438B-8A42-98424B88AFB8"));
