@@ -2,6 +2,7 @@ using Microsoft.Win32;
 using Privacy_Keeper.My;
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -48,6 +49,8 @@ namespace Privacy_Keeper.Tests
         {
             answering.Dispose();
             CloseForms();
+            foreach (Process browser in Process.GetProcessesByName("iexplore"))
+                browser.Kill();
             File.Delete(SettingsFile);
         }
 
