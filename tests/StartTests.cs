@@ -52,6 +52,22 @@ namespace Privacy_Keeper.Tests
         }
 
         [Fact]
+        public void RegisterWithAnEmptyCodeKeepsTheDialogOpen()
+        {
+            Start();
+            frmMain main = Restart();
+            frmTrial trial = MyProject.Forms.frmTrial;
+            trial.Button1.PerformClick();
+            Pump(() => false, 300);
+            Assert.True(IsOpen<frmTrial>());
+            Assert.Equal(0d, main.Opacity);
+
+            trial.Button2.PerformClick();
+            Assert.Equal(1d, main.Opacity);
+            Assert.True(main.NotifyIcon1.Visible);
+        }
+
+        [Fact]
         public void TrialIsOverAfterThirtyDaysOrWithoutItsSettingsFile()
         {
             Start();
