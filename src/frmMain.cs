@@ -1228,6 +1228,7 @@ namespace Privacy_Keeper
                     {
                         BrowserIsRunning = false;
                         Button2_Click(0, null);
+                        CycleTimer.Enabled = true;
                     }
                     else
                     {
@@ -1505,7 +1506,7 @@ namespace Privacy_Keeper
                         trgt = "C:\\Windows\\Temp";
                     }
 
-                    if ((Operators.CompareString(Strings.Mid(IO__, 3, 1), "1", false) == 0 & bac == 1))
+                    if ((Operators.CompareString(Strings.Mid(IO__, 3, 1), "1", false) == 0))
                     {
                         if ((Operators.CompareString(Strings.Trim(Folders__), "", false) != 0))
                         {
@@ -1660,6 +1661,7 @@ namespace Privacy_Keeper
             try
             {
                 Button2_Click(0, null);
+                Browser.Dispose();
                 Browser = new WebBrowser();
                 Browser.Navigate("http://www.vendor.example/pk/pk_Current_Version.html");
                 Application.DoEvents();
@@ -1687,7 +1689,7 @@ namespace Privacy_Keeper
                     if ((Operators.CompareString(Browser.DocumentText, "", false) != 0))
                     {
                         string[] ar = Strings.Split(Browser.DocumentText, "\r\n");
-                        for (int i = 0; i <= 5; i++)
+                        for (int i = 0; i <= Math.Min(5, ar.Length - 1); i++)
                         {
                             if (ar[i].StartsWith("World version"))
                             {
@@ -1702,7 +1704,7 @@ namespace Privacy_Keeper
                     Privacy_Keeper.My.MyProject.Forms.CleanMessage.Close();
                     if (sucess)
                     {
-                        if ((Operators.CompareString(Strings.Replace(Application.ProductVersion, ".", ""), Strings.Replace(webversion, ".", ""), false) < 0))
+                        if ((new Version(Application.ProductVersion).CompareTo(new Version(webversion)) < 0))
                         {
                             DialogResult response = MessageBox.Show("The new version is available. Do you want to launch update now?", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                             if ((response == System.Windows.Forms.DialogResult.Yes))
@@ -1738,7 +1740,7 @@ namespace Privacy_Keeper
                 {
                     if (File.Exists(Application.StartupPath + "\\BelleVel.old"))
                         System.IO.File.Delete(Application.StartupPath + "\\BelleVel.old");
-                    MyProject.Computer.Network.DownloadFile("http://www.vendor.example/Download/pk.update", Application.StartupPath + "\\pk.update");
+                    MyProject.Computer.Network.DownloadFile("https://www.vendor.example/Download/pk.update", Application.StartupPath + "\\pk.update");
                     FileSystem.Rename(Application.StartupPath + "\\BelleVel.exe", Application.StartupPath + "\\BelleVel.old");
                     FileSystem.Rename(Application.StartupPath + "\\pk.update", Application.StartupPath + "\\BelleVel.exe");
                     MessageBox.Show("Application need to restart to take changes.", Application.ProductVersion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

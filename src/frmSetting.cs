@@ -550,7 +550,7 @@ namespace Privacy_Keeper
 
         /// <summary>
         /// Creates the startup shortcut when create is true and deletes it otherwise. Errors are
-        /// shown here and not rethrown, so the callers still report success after a failure.
+        /// passed on, so the callers show them instead of reporting success.
         /// </summary>
         private void CreateShortcut(string shortcutPathName, bool create)
         {
@@ -575,9 +575,9 @@ namespace Privacy_Keeper
                     shortcut.Arguments = "Notify Icon Only";
                     shortcut.Save();
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    throw;
                 }
             }
             else // Delete startup shortcut
@@ -587,9 +587,9 @@ namespace Privacy_Keeper
                     if (File.Exists(shortcutPathName))
                         File.Delete(shortcutPathName);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    throw;
                 }
             }
         }

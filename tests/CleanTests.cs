@@ -37,7 +37,7 @@ namespace Privacy_Keeper.Tests
         }
 
         [Fact]
-        public void CleanTemporaryFoldersLeavesWhatItsFlagsLeaveOut()
+        public void CleanTemporaryFoldersFollowsEachFlagOnItsOwn()
         {
             frmMain main = StartWith("IO", "010");
             string temp = MakeFile(Path.Combine(Temp, "a.tmp"));
@@ -46,6 +46,12 @@ namespace Privacy_Keeper.Tests
             main.Button3.PerformClick();
             Assert.True(File.Exists(temp));
             Assert.True(File.Exists(listed));
+
+            // The listed folders are emptied without the Windows temp flag too.
+            main = StartWith("IO", "001");
+            main.Button3.PerformClick();
+            Assert.True(File.Exists(temp));
+            Assert.False(File.Exists(listed));
         }
 
         [Fact]
