@@ -1239,8 +1239,7 @@ namespace Privacy_Keeper
                 {
                     ProjectData.SetProjectError(ex);
 
-                    Exception exception = ex;
-                    MessageBox.Show(exception.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     Close();
                     ProjectData.ClearProjectError();
                 }
@@ -1288,8 +1287,7 @@ namespace Privacy_Keeper
                 {
                     ProjectData.SetProjectError(ex);
 
-                    Exception exception = ex;
-                    MessageBox.Show(exception.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     ProjectData.ClearProjectError();
                 }
             }
@@ -1369,8 +1367,7 @@ namespace Privacy_Keeper
                 {
                     ProjectData.SetProjectError(ex);
 
-                    Exception exception = ex;
-                    System.Windows.Forms.MessageBox.Show(exception.Message, Text, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                    System.Windows.Forms.MessageBox.Show(ex.Message, Text, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                     ProjectData.ClearProjectError();
                 }
             }
@@ -1418,8 +1415,7 @@ namespace Privacy_Keeper
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception exception = ex;
-                    MessageBox.Show(exception.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     Close();
                     ProjectData.ClearProjectError();
                 }
@@ -1442,8 +1438,7 @@ namespace Privacy_Keeper
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception exception = ex;
-                    MessageBox.Show(exception.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     Close();
                     ProjectData.ClearProjectError();
                 }
@@ -1466,8 +1461,7 @@ namespace Privacy_Keeper
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception exception = ex;
-                    MessageBox.Show(exception.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     Close();
                     ProjectData.ClearProjectError();
                 }
@@ -1535,8 +1529,7 @@ namespace Privacy_Keeper
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception exception = ex;
-                    MessageBox.Show(exception.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     ProjectData.ClearProjectError();
                 }
                 Privacy_Keeper.My.MyProject.Forms.CleanMessage.Close();
@@ -1563,7 +1556,6 @@ namespace Privacy_Keeper
                                 catch (Exception ex)
                                 {
                                     ProjectData.SetProjectError(ex);
-                                    Exception exception = ex;
                                     ProjectData.ClearProjectError();
                                 }
                             }
@@ -1584,7 +1576,6 @@ namespace Privacy_Keeper
                 {
                     ProjectData.SetProjectError(ex);
 
-                    Exception exception = ex;
                     ProjectData.ClearProjectError();
                 }
             }
@@ -1610,7 +1601,6 @@ namespace Privacy_Keeper
                                 catch (Exception ex)
                                 {
                                     ProjectData.SetProjectError(ex);
-                                    Exception exception = ex;
                                     fldNotEmpty = true;
                                     ProjectData.ClearProjectError();
                                 }
@@ -1631,7 +1621,6 @@ namespace Privacy_Keeper
                 {
                     ProjectData.SetProjectError(ex);
 
-                    Exception exception = ex;
                     ProjectData.ClearProjectError();
                 }
             }
@@ -1671,8 +1660,7 @@ namespace Privacy_Keeper
             {
                 ProjectData.SetProjectError(ex);
 
-                Exception exception = ex;
-                MessageBox.Show(exception.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 ProjectData.ClearProjectError();
             }
         }
@@ -1724,8 +1712,7 @@ namespace Privacy_Keeper
                 {
                     ProjectData.SetProjectError(ex);
 
-                    Exception exception = ex;
-                    MessageBox.Show(exception.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     ProjectData.ClearProjectError();
                 }
             }
@@ -1750,8 +1737,7 @@ namespace Privacy_Keeper
                 {
                     ProjectData.SetProjectError(ex);
 
-                    Exception exception = ex;
-                    MessageBox.Show(exception.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     ProjectData.ClearProjectError();
                 }
             }
@@ -1791,8 +1777,7 @@ namespace Privacy_Keeper
                             catch (Exception ex)
                             {
                                 ProjectData.SetProjectError(ex);
-                                Exception exception = ex;
-                                MessageBox.Show(exception.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 ProjectData.ClearProjectError();
                             }
                         }
@@ -1826,8 +1811,7 @@ namespace Privacy_Keeper
                             catch (Exception ex)
                             {
                                 ProjectData.SetProjectError(ex);
-                                Exception exception = ex;
-                                MessageBox.Show(exception.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 ProjectData.ClearProjectError();
                             }
                         }
@@ -1843,8 +1827,7 @@ namespace Privacy_Keeper
                             catch (Exception ex)
                             {
                                 ProjectData.SetProjectError(ex);
-                                Exception exception = ex;
-                                MessageBox.Show(exception.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 ProjectData.ClearProjectError();
                             }
                         }
@@ -1858,8 +1841,7 @@ namespace Privacy_Keeper
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception exception = ex;
-                    MessageBox.Show(exception.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     ProjectData.ClearProjectError();
                 }
                 Privacy_Keeper.My.MyProject.Forms.CleanMessage.Close();
