@@ -87,8 +87,7 @@ namespace Privacy_Keeper
                     // trailing empty entry; the trim test below drops it and any other blank
                     // entries.
                     FolderStrs = Strings.Split(checkparams, "^^", -1, CompareMethod.Binary);
-                    var loopTo = (int)unchecked(FolderStrs.Length - 1);
-                    for (l1 = 0; l1 <= loopTo; l1++)
+                    for (l1 = 0; l1 <= FolderStrs.Length - 1; l1++)
                     {
                         if (Operators.CompareString(Strings.Trim(FolderStrs[l1]), "", false) != 0)
                             ListBox1.Items.Add(FolderStrs[l1]);
@@ -102,8 +101,7 @@ namespace Privacy_Keeper
                     // An entry's position in the split sets which link slot it fills, so slot
                     // numbers follow stored order, not the original slot.
                     URLsStrs = Strings.Split(urls, "**", -1, CompareMethod.Binary);
-                    var loopTo1 = (int)unchecked(URLsStrs.Length - 1);
-                    for (L2 = 0; L2 <= loopTo1; L2++)
+                    for (L2 = 0; L2 <= URLsStrs.Length - 1; L2++)
                     {
                         if (Operators.CompareString(Strings.Trim(URLsStrs[L2]), "", false) != 0)
                         {
@@ -225,10 +223,9 @@ namespace Privacy_Keeper
                 int tloop = 0;
                 while (tloop <= 6)
                 {
-                    // The double negation yields 1 for checked and 0 for unchecked, giving one
-                    // digit per box, e.g. "1110000" when only the first three are checked.
-                    string strloc_71_ = Conversions.ToString(-(chBox(tloop).Checked ? 1 : 0) * -1);
-                    state = state + strloc_71_;
+                    // One digit per box, 1 for checked and 0 for unchecked, e.g. "1110000" when
+                    // only the first three are checked.
+                    state = state + Conversions.ToString(chBox(tloop).Checked ? 1 : 0);
                     tloop = tloop + 1;
                 }
 
@@ -254,8 +251,7 @@ namespace Privacy_Keeper
                 int tloop = 7;
                 while (tloop <= 9)
                 {
-                    string strloc_74_ = Conversions.ToString(-(chBox(tloop).Checked ? 1 : 0) * -1);
-                    state = state + strloc_74_;
+                    state = state + Conversions.ToString(chBox(tloop).Checked ? 1 : 0);
                     tloop = tloop + 1;
                 }
 
@@ -275,9 +271,8 @@ namespace Privacy_Keeper
                 if (tval != DialogResult.Cancel)
                 {
                     int tloop;
-                    var loopTo1 = (int)unchecked(ListBox1.Items.Count - 1);
                     tloop = 0;
-                    while (tloop <= loopTo1)
+                    while (tloop <= ListBox1.Items.Count - 1)
                     {
                         // Exact, case-sensitive comparison: the same folder picked with different
                         // letter case is added a second time.
@@ -308,26 +303,25 @@ namespace Privacy_Keeper
         /// </summary>
         private void RegisterFolders()
         {
-            string key;
+            string buffer;
             RegistryKey RegKeyFolder;
-            RegistryKey KeyCU; // LocalMachine
+            RegistryKey KeyLM; //LocalMachine
             int tLoop;
             string tstr;
             try
             {
                 {
-                    KeyCU = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.LocalMachine, Microsoft.Win32.RegistryView.Registry64);
-                    RegKeyFolder = KeyCU.OpenSubKey(@"SOFTWARE\CalnoVio\Privacy Keeper", true);
-                    key = "";
-                    var loopTo = (int)unchecked(ListBox1.Items.Count - 1);
-                    for (tLoop = 0; tLoop <= loopTo; tLoop++)
+                    KeyLM = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.LocalMachine, Microsoft.Win32.RegistryView.Registry64);
+                    RegKeyFolder = KeyLM.OpenSubKey(@"SOFTWARE\CalnoVio\Privacy Keeper", true);
+                    buffer = "";
+                    for (tLoop = 0; tLoop <= ListBox1.Items.Count - 1; tLoop++)
                     {
                         tstr = Conversions.ToString(ListBox1.Items[tLoop]);
                         if (Operators.CompareString(Strings.Trim(tstr), "", false) != 0)
-                            key = key + tstr + "^^";
+                            buffer = buffer + tstr + "^^";
                     }
 
-                    RegKeyFolder.SetValue("Folders", key);
+                    RegKeyFolder.SetValue("Folders", buffer);
                     RegKeyFolder.Close();
                 }
             }
@@ -384,8 +378,8 @@ namespace Privacy_Keeper
         private void RegisterURLs()
         {
             string buffer;
-            RegistryKey RegKeyFolder;
-            RegistryKey KeyCU; // LocalMachine
+            RegistryKey RegKey;
+            RegistryKey KeyLM; //LocalMachine
             int tLoop;
             try
             {
@@ -399,10 +393,10 @@ namespace Privacy_Keeper
                 }
 
                 {
-                    KeyCU = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.LocalMachine, Microsoft.Win32.RegistryView.Registry64);
-                    RegKeyFolder = KeyCU.OpenSubKey(@"SOFTWARE\CalnoVio\Privacy Keeper", true);
-                    RegKeyFolder.SetValue("URL", buffer);
-                    RegKeyFolder.Close();
+                    KeyLM = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.LocalMachine, Microsoft.Win32.RegistryView.Registry64);
+                    RegKey = KeyLM.OpenSubKey(@"SOFTWARE\CalnoVio\Privacy Keeper", true);
+                    RegKey.SetValue("URL", buffer);
+                    RegKey.Close();
                 }
             }
             catch (Exception ex)
@@ -641,8 +635,7 @@ namespace Privacy_Keeper
                 int tloop = 12;
                 while (tloop <= 14)
                 {
-                    string strloc_77_ = Conversions.ToString(-(chBox(tloop).Checked ? 1 : 0) * -1);
-                    state = state + strloc_77_;
+                    state = state + Conversions.ToString(chBox(tloop).Checked ? 1 : 0);
                     tloop = tloop + 1;
                 }
 
