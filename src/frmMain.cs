@@ -1211,7 +1211,7 @@ namespace Privacy_Keeper
             {
                 try
                 {
-                    bool temp = false;
+                    bool found = false;
 
                     var allPro = Process.GetProcesses();
 
@@ -1220,11 +1220,11 @@ namespace Privacy_Keeper
                         if ((Operators.CompareString(pra.ProcessName, "iexplore", false) == 0))
                         {
                             BrowserIsRunning = true;
-                            temp = true;
+                            found = true;
                             break;
                         }
                     }
-                    if (temp == false & BrowserIsRunning == true)
+                    if (found == false & BrowserIsRunning == true)
                     {
                         BrowserIsRunning = false;
                         Button2_Click(0, null);
@@ -1278,8 +1278,7 @@ namespace Privacy_Keeper
             {
                 try
                 {
-                    string buttonTag = Conversions.ToString(NewLateBinding.LateGet(sender, null, "tag", new object[0], null, null, null));
-                    GotoURL = buttonTag;
+                    GotoURL = Conversions.ToString(NewLateBinding.LateGet(sender, null, "tag", new object[0], null, null, null));
                     Button9_Click(0, null);
                     Button2_Click(0, null);
                 }
@@ -1395,17 +1394,17 @@ namespace Privacy_Keeper
             {
                 try
                 {
-                    bool temp = false;
+                    bool found = false;
                     var allPro = Process.GetProcesses();
                     foreach (Process pra in allPro)
                     {
                         if ((Operators.CompareString(pra.ProcessName, "iexplore", false) == 0))
                         {
-                            temp = true;
+                            found = true;
                             break;
                         }
                     }
-                    if (temp == false)
+                    if (found == false)
                         Button2_Click(0, null);
                     else
                     {
@@ -1475,7 +1474,7 @@ namespace Privacy_Keeper
                 try
                 {
                     Privacy_Keeper.My.MyProject.Forms.CleanMessage.Show();
-                    int bac = 0;
+                    int pass = 0;
                     Button3.Enabled = false;
 
                     string trgt = "";
@@ -1494,9 +1493,9 @@ namespace Privacy_Keeper
                         }
                         MaxTry = 10;
 
-                        if (!(Operators.CompareString(Strings.Mid(IO__, 2, 1), "1", false) == 0 & bac == 0))
+                        if (!(Operators.CompareString(Strings.Mid(IO__, 2, 1), "1", false) == 0 & pass == 0))
                             break;
-                        bac = 1;
+                        pass = 1;
                         trgt = "C:\\Windows\\Temp";
                     }
 
@@ -1505,8 +1504,7 @@ namespace Privacy_Keeper
                         if ((Operators.CompareString(Strings.Trim(Folders__), "", false) != 0))
                         {
                             string[] ar = Strings.Split(Folders__, "^^");
-                            int j = 0;
-                            for (int i = j, loopTo = checked(unchecked(ar.Length) - 1); i <= loopTo; i++)
+                            for (int i = 0; i <= ar.Length - 1; i++)
                             {
                                 if ((Operators.CompareString(Strings.Trim(ar[i]), "", false) != 0))
                                 {
@@ -1673,7 +1671,7 @@ namespace Privacy_Keeper
                 try
                 {
                     string webversion = "";
-                    bool sucess = false;
+                    bool success = false;
                     if ((Operators.CompareString(Browser.DocumentText, "", false) != 0))
                     {
                         string[] ar = Strings.Split(Browser.DocumentText, "\r\n");
@@ -1683,14 +1681,14 @@ namespace Privacy_Keeper
                             {
                                 string[] ar2 = Strings.Split(ar[i], ":");
                                 webversion = Strings.Trim(ar2[1]);
-                                sucess = true;
+                                success = true;
                                 break;
                             }
                         }
                     }
                     Browser.Dispose();
                     Privacy_Keeper.My.MyProject.Forms.CleanMessage.Close();
-                    if (sucess)
+                    if (success)
                     {
                         if ((new Version(Application.ProductVersion).CompareTo(new Version(webversion)) < 0))
                         {
