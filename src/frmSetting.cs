@@ -31,7 +31,7 @@ namespace Privacy_Keeper
 
         private void frmSetting_Load(object sender, EventArgs e)
         {
-            string urls, checkparams, cks, ios, chs;
+            string urls, folders, cks, ios, chs;
             RegistryKey KeyLM; //LocalMachine
             RegistryKey RegKey;
             int tloop;
@@ -42,7 +42,7 @@ namespace Privacy_Keeper
             string[] tUrls;
             try
             {
-                checkparams = "";
+                folders = "";
                 KeyLM = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.LocalMachine, Microsoft.Win32.RegistryView.Registry64);
                 RegKey = KeyLM.OpenSubKey(@"SOFTWARE\CalnoVio\Privacy Keeper", true);
                 cks = Conversions.ToString(RegKey.GetValue("Internet", "1110000")); // default: delete temporary Internet files, cookies and history
@@ -80,13 +80,13 @@ namespace Privacy_Keeper
                     tloop = tloop + 1;
                 }
 
-                checkparams = Conversions.ToString(RegKey.GetValue("Folders", ""));
-                if (Operators.CompareString(checkparams.Trim(), "", false) != 0)
+                folders = Conversions.ToString(RegKey.GetValue("Folders", ""));
+                if (Operators.CompareString(folders.Trim(), "", false) != 0)
                 {
                     // Folders are stored as paths each followed by "^^", so the split yields a
                     // trailing empty entry; the trim test below drops it and any other blank
                     // entries.
-                    FolderStrs = Strings.Split(checkparams, "^^", -1, CompareMethod.Binary);
+                    FolderStrs = Strings.Split(folders, "^^", -1, CompareMethod.Binary);
                     for (l1 = 0; l1 <= FolderStrs.Length - 1; l1++)
                     {
                         if (Operators.CompareString(Strings.Trim(FolderStrs[l1]), "", false) != 0)
