@@ -1228,12 +1228,8 @@ namespace Privacy_Keeper
                     {
                         BrowserIsRunning = false;
                         Button2_Click(0, null);
-                        CycleTimer.Enabled = true;
                     }
-                    else
-                    {
-                        CycleTimer.Enabled = true;
-                    }
+                    CycleTimer.Enabled = true;
                 }
                 catch (Exception ex)
                 {
